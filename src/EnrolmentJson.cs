@@ -84,9 +84,9 @@ namespace wPostGet_Family
         /// </summary>
         public EnrolmentLineJson Clone()
         {
-            var n = (EnrolmentLineJson) MemberwiseClone();
-            n.DefaultDays = (bool[]) DefaultDays.Clone();
-            return n;
+            var clone = (EnrolmentLineJson) MemberwiseClone();
+            clone.DefaultDays = (bool[]) DefaultDays.Clone();
+            return clone;
         }
     }
 }
