@@ -31,8 +31,7 @@ namespace wPostGet_Family
         public string PostParamsGetInputHidden()
         {
             return string.Concat(
-                PostParams.Select(x => $"<input type=\"hidden\" name=\"{x.pName}\" value=\"{x.pValue}\">")
-                .ToArray());
+                PostParams.Select(x => $"<input type=\"hidden\" name=\"{x.pName}\" value=\"{x.pValue}\">"));
         }
     }
 }
