@@ -58,12 +58,10 @@ namespace wPostGet_Family
 
     /// <summary>
     /// Ligne du tableau reprenant les abonnements
+    /// One line per child subscription, with its validity period.
     /// </summary>
     public class OrderBalanceAboJson
     {
-        /// <summary>
-        /// One line per child subscription, with its validity period.
-        /// </summary>
         public string ChildName { get; set; }
         public string AboName { get; set; }
         public DateTime DateBegin { get; set; }

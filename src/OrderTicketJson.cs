@@ -4,12 +4,10 @@ namespace wPostGet_Family
 {
     /// <summary>
     /// Modèle pour le json du modal order ticket
+    /// Model for the ticket ordering modal of one government.
     /// </summary>
     public class ORDER_TICKET_PAGE_MODEL
     {
-        /// <summary>
-        /// Model for the ticket ordering modal of one government.
-        /// </summary>
         public List<string> ListActivity { get; set; }
         public List<OrderTicketJson> Model { get; set; }
         public string StructureNameLeLa { get; set; }
@@ -36,12 +34,10 @@ namespace wPostGet_Family
 
     /// <summary>
     /// Element d'un ticket
+    /// One kind of ticket that can be bought alone or in books.
     /// </summary>
     public class OrderTicketJson
     {
-        /// <summary>
-        /// One kind of ticket that can be bought alone or in books.
-        /// </summary>
         public string Label { get; set; } //le label d'un ticket
         public string LabelShort { get; set; } //le label d'un ticket
         public int TicketId { get; set; } //l'id de la localisation ticket
